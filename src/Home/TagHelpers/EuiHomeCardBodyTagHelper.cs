@@ -10,6 +10,10 @@ namespace Zalvotia.Ics.Theme.Home.TagHelpers
         }
     }
 
+    public interface IEuiHomeCardBodyTagHelperService : IAbpTagHelperService<EuiHomeCardBodyTagHelper>
+    {
+    }
+
     public class EuiHomeCardBodyTagHelperService : AbpTagHelperService<EuiHomeCardBodyTagHelper>, IEuiHomeCardBodyTagHelperService
     {
         /// <summary>

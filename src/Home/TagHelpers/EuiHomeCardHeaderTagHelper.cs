@@ -25,6 +25,10 @@ namespace Zalvotia.Ics.Theme.Home.TagHelpers
         }
     }
 
+    public interface IEuiHomeCardHeaderTagHelperService : IAbpTagHelperService<EuiHomeCardHeaderTagHelper>
+    {
+    }
+
     public class EuiHomeCardHeaderTagHelperService : AbpTagHelperService<EuiHomeCardHeaderTagHelper>, IEuiHomeCardHeaderTagHelperService
     {
         private readonly IStringLocalizer<ThemeHomeResource> L;

@@ -12,6 +12,10 @@ namespace Zalvotia.Ics.Theme.Home.TagHelpers
         }
     }
 
+    public interface IEuiHomeCardTagHelperService : IAbpTagHelperService<EuiHomeCardTagHelper>
+    {
+    }
+
     public class EuiHomeCardTagHelperService : AbpTagHelperService<EuiHomeCardTagHelper>, IEuiHomeCardTagHelperService
     {
         public override void Process(TagHelperContext context, TagHelperOutput output)

@@ -10,6 +10,10 @@ namespace Zalvotia.Ics.Theme.Home.TagHelpers
         }
     }
 
+    public interface IEuiHomeCardTitleTagHelperService : IAbpTagHelperService<EuiHomeCardTitleTagHelper>
+    {
+    }
+
     public class EuiHomeCardTitleTagHelperService : AbpTagHelperService<EuiHomeCardTitleTagHelper>, IEuiHomeCardTitleTagHelperService
     {
         public override void Process(TagHelperContext context, TagHelperOutput output)
