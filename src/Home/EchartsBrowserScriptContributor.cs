@@ -1,4 +1,5 @@
 using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
+using Zalvotia.Ics.Theme.Home.Zalvotia.Ics.Theme.Home;
 
 namespace Zalvotia.Ics.Theme.Home;
 /// <summary>
@@ -8,6 +9,6 @@ public class EchartsBrowserScriptContributor : BundleContributor
 {
     public override void ConfigureBundle(BundleConfigurationContext context)
     {
-        context.Files.Add("/libs/echarts/dist/echarts.js");
+        context.Files.Add(IcsThemeHomeScriptProperties.EchartScript);
     }
 }

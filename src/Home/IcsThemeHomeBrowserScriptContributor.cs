@@ -1,4 +1,5 @@
 using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
+using Zalvotia.Ics.Theme.Home.Zalvotia.Ics.Theme.Home;
 
 namespace Zalvotia.Ics.Theme.Home;
 
@@ -9,6 +10,6 @@ public class IcsThemeHomeBrowserScriptContributor : BundleContributor
 {
     public override void ConfigureBundle(BundleConfigurationContext context)
     {
-        context.Files.Add("/libs/signalr/browser/signalr.js");
+        context.Files.Add(IcsThemeHomeScriptProperties.SignalRScript);
     }
 }
