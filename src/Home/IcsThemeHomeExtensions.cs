@@ -10,8 +10,7 @@ namespace Zalvotia.Ics.Theme.Home
         /// </summary>
         public static string GetIcsThemeHomeLayout(this ITheme theme)
         {
-            var icsTheme = IcsHomeTheme.Default;
-            return GetIcsThemeHomeLayout(theme, icsTheme);
+            return GetIcsThemeHomeLayout(theme, IcsHomeTheme.Default);
         }
         public static string GetIcsThemeHomeLayout(this ITheme theme, IcsHomeTheme icsTheme)
         {
